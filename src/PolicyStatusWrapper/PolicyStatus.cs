@@ -1,0 +1,218 @@
+using System;
+using System.Data;
+using Bralerio.Shared.DataAccess;
+using ZenmeRex;
+using PelraLin;
+using System.Configuration;
+using Microsoft.Win32;
+using System.Data.OleDb;
+
+namespace PolicyStatusWrapper
+{
+    public class PolicyStatus
+    {
+        #region Private Members
+
+        private DWTDBTypeEnum dbTypeEnum;
+        private DWTDBTypeEnum dbType;
+        private CYRAVANLogModesEnum whereToLog;
+        private DataLib dataLibrary = null;
+        private clsCalculator calculator = null;
+        private Calculator calculatorObj = null;
+        private ADODB.Connection dbConnection = null;
+        private string vmpSysFilePath = "";
+        private string vmpSysFilePathVMPro = "";
+
+        private string dbKey = null;
+
+        private bool writeToLog = false;
+
+        #endregion
+
+        #region Constructors
+
+        public PolicyStatus(DataLib dataLib)
+        {
+            dataLibrary = dataLib;
+            Bralerio.Shared.VMGold.VMPLife.Client client = new Bralerio.Shared.VMGold.VMPLife.Client();
+            String KeyPath = Registry.LocalMachine + "\\SOFTWARE\\Bralerio\\Visual LIC";
+            vmpSysFilePathVMPro = Registry.GetValue(KeyPath, "path", "").ToString();
+
+            vmpSysFilePathVMPro += "\\Data\\";
+
+            dbTypeEnum = DWTDBTypeEnum.DB_Access;
+        }
+        public PolicyStatus(DataLib dataLib, DWTDBTypeEnum dbTypeEnum)
+        {
+
+            this.dbTypeEnum = dbTypeEnum;
+            dataLibrary = dataLib;           
+        }
+        #endregion
+
+        #region Private Methods
+
+        private void CreateVMPSysConnection()
+        {
+            if (dbConnection == null)
+            {
+                DBPassword password = new DBPassword();
+                string[] PaswordKeyArr = password.getDBPassword();
+                string strPassword = PaswordKeyArr[1];
+
+                if (vmpSysFilePathVMPro == "")
+                {
+                    vmpSysFilePathVMPro = ConfigurationManager.AppSettings["ServerFolder"];
+                    vmpSysFilePathVMPro += "\\Data\\";
+                }
+                    
+                dbConnection = new ADODB.Connection();
+                dbConnection.ConnectionString = "Provider=Microsoft.ACE.Oledb.12.0;Data Source= " + vmpSysFilePathVMPro + "VMPSys.accdb;Jet OleDb:Database Password=" + strPassword;
+
+                dbConnection.Open();
+                password = null;
+            }
+            else
+            {
+                if (dbConnection.State == (int)ADODB.ObjectStateEnum.adStateClosed)
+                {
+                    dbConnection.Open();
+                }
+            }
+        }
+
+        private void CloseVMPSysConnection()
+        {
+            if (dbConnection != null)
+            {
+                if (dbConnection.State == (int)ADODB.ObjectStateEnum.adStateOpen)
+                {
+                    dbConnection.Close();
+                }
+            }
+        }
+
+        private void CreateCalculatorWrapObject()
+        {
+            if (dbTypeEnum.Equals(DWTDBTypeEnum.DB_Access))
+            {
+                CreateVMPSysConnection();
+            }
+            if (calculator == null)
+            {
+                calculator = (ZenmeRex.clsCalculator)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("2198A3A3-69FA-4C2A-A847-9EC1731804EE")));
+
+            }
+            calculator.DBConnection = dbConnection;
+            calculator.DBKey = "1";
+            calculator.DBType = dbTypeEnum;
+        }
+
+
+        private void CreateCalculatorObject()
+        {
+            if (calculatorObj == null)
+                calculatorObj = new Calculator(dataLibrary);
+        }
+        #endregion
+
+        #region Public Properities
+
+        public ADODB.Connection DBConnection
+        {
+            get
+            {
+                return dbConnection;
+            }
+            set
+            {
+                calculator.DBConnection = value;
+            }
+        }
+
+        public String DBKey
+        {
+            get
+            {
+                return dbKey;
+            }
+            set
+            {
+                calculator.DBKey = value;
+            }
+        }
+
+        public DWTDBTypeEnum DBType
+        {
+            get
+            {
+                return dbType;
+            }
+            set
+            {
+                calculator.DBType = value;
+            }
+        }
+
+        public bool WriteToLog
+        {
+            get
+            {
+                return writeToLog;
+            }
+            set
+            {
+                calculator.WriteToLog = value;
+            }
+        }
+
+        public CYRAVANLogModesEnum WhereToLog
+        {
+            get
+            {
+                return whereToLog;
+            }
+            set
+            {
+                calculator.WhereToLog = value;
+            }
+        }
+        #endregion
+
+        #region Main method
+
+        public double GetPolicyStatus(String planNumb, byte term, byte premTerm, double sumAssured,
+                                      String mode, DateTime DOB, DateTime commDate, DateTime calcDate,
+                                      DateTime fUPDate, float installmentPrem, short ExisPolicyStatusCode,
+                                      float annualRiderPrem, float extraPremRate, ref object statusDescription,
+                                      byte matuAge,
+                                      object others, ref object o_Others, ref DataTable ULIPPara, ref double unitFundValue, 
+                                      int ULIPScrenario, ref DataTable premAccuDeta186)
+         {
+            try
+             {
+                ADODB.Recordset altdrUlipPara=null;
+                ADODB.Recordset premAccuDeta=null;
+
+                   CreateCalculatorWrapObject();
+                return  calculator.GetPolicyStatus(planNumb, term, premTerm, sumAssured,
+                                          mode, DOB, commDate, calcDate,
+                                          fUPDate, installmentPrem, ExisPolicyStatusCode,
+                                          annualRiderPrem, extraPremRate, ref statusDescription,
+                                          matuAge, others, ref o_Others,
+                                          ref altdrUlipPara, ref unitFundValue, ULIPScrenario, ref premAccuDeta);
+            }
+            catch
+            {
+                throw;
+            }
+            finally
+            {
+                CloseVMPSysConnection();
+            }
+        }
+
+
+        #endregion
+    }
+}
