@@ -8,7 +8,6 @@ namespace ADODB;
 [ComImport]
 [Guid("00000515-0000-0010-8000-00AA006D2EA4")]
 [DefaultMember("ConnectionString")]
-[TypeIdentifier]
 [InterfaceType(ComInterfaceType.InterfaceIsDual)]
 public interface Connection15 : _ADO
 {

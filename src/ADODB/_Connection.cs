@@ -7,7 +7,6 @@ namespace ADODB;
 [ComImport]
 [Guid("00000550-0000-0010-8000-00AA006D2EA4")]
 [DefaultMember("ConnectionString")]
-[TypeIdentifier]
 [InterfaceType(ComInterfaceType.InterfaceIsDual)]
 public interface _Connection : Connection15
 {

@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 namespace PelraLin;
 
 [Guid("66C9693C-B6A7-4CBA-A1A6-55C774B366D5")]
-[TypeIdentifier("2a71e598-28f9-49df-a8ac-fcd9687e2844", "PelraLin.DWTDBTypeEnum")]
 public enum DWTDBTypeEnum
 {
 	DB_None,

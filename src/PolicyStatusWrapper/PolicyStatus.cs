@@ -100,7 +100,7 @@ namespace PolicyStatusWrapper
             }
             if (calculator == null)
             {
-                calculator = (ZenmeRex.clsCalculator)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("2198A3A3-69FA-4C2A-A847-9EC1731804EE")));
+                calculator = new ZenmeRex.clsCalculator();
 
             }
             calculator.DBConnection = dbConnection;

@@ -1,0 +1,5 @@
+namespace Bralerio.Shared.DataAccess;
+
+public class DataLib
+{
+}
