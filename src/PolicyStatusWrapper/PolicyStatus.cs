@@ -23,7 +23,7 @@ namespace PolicyStatusWrapper
         private string vmpSysFilePath = "";
         private string vmpSysFilePathVMPro = "";
 
-        private string dbKey = null;
+        private string dbKey = "1";
 
         private bool writeToLog = false;
 
@@ -104,8 +104,10 @@ namespace PolicyStatusWrapper
 
             }
             calculator.DBConnection = dbConnection;
-            calculator.DBKey = "1";
+            calculator.DBKey = dbKey;
             calculator.DBType = dbTypeEnum;
+            calculator.WriteToLog = writeToLog;
+            calculator.WhereToLog = whereToLog;
         }
 
 
@@ -126,7 +128,7 @@ namespace PolicyStatusWrapper
             }
             set
             {
-                calculator.DBConnection = value;
+                dbConnection = value;
             }
         }
 
@@ -138,7 +140,7 @@ namespace PolicyStatusWrapper
             }
             set
             {
-                calculator.DBKey = value;
+                dbKey = value;
             }
         }
 
@@ -146,11 +148,11 @@ namespace PolicyStatusWrapper
         {
             get
             {
-                return dbType;
+                return dbTypeEnum;
             }
             set
             {
-                calculator.DBType = value;
+                dbTypeEnum = value;
             }
         }
 
@@ -162,7 +164,7 @@ namespace PolicyStatusWrapper
             }
             set
             {
-                calculator.WriteToLog = value;
+                writeToLog = value;
             }
         }
 
@@ -174,7 +176,7 @@ namespace PolicyStatusWrapper
             }
             set
             {
-                calculator.WhereToLog = value;
+                whereToLog = value;
             }
         }
         #endregion

@@ -97,6 +97,34 @@ public class PolicyStatusTests
 	}
 
 	[Fact]
+	public void PropertiesSetBeforeTheFirstCalculation_AreUsedAndReadBack()
+	{
+		PolicyStatus policy = FromRegistry(NewInstallFolder(withDatabase: false));
+		policy.DBType = DWTDBTypeEnum.DB_SQLServer;
+		policy.DBKey = "7";
+		policy.WriteToLog = true;
+		policy.WhereToLog = CYRAVANLogModesEnum.LogToFile;
+		TextWriter error = Console.Error;
+		var log = new StringWriter();
+		Console.SetError(log);
+		try
+		{
+			Assert.Equal(2, Calculate(policy, new DateTime(2021, 1, 1), new DateTime(2020, 6, 1), out _));
+		}
+		finally
+		{
+			Console.SetError(error);
+		}
+
+		Assert.Contains("Lapsed", log.ToString());
+		Assert.Null(policy.DBConnection);
+		Assert.Equal(DWTDBTypeEnum.DB_SQLServer, policy.DBType);
+		Assert.Equal("7", policy.DBKey);
+		Assert.True(policy.WriteToLog);
+		Assert.Equal(CYRAVANLogModesEnum.LogToFile, policy.WhereToLog);
+	}
+
+	[Fact]
 	public void DBPassword_SplitsTheKeyStoreEntry()
 	{
 		Assert.Equal(new[] { "VMPSys", "StandInPassword" }, new DBPassword().getDBPassword());
