@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using Bralerio.Shared.DataAccess;
 using Microsoft.Win32;
 using PelraLin;
-using PolicyStatusWrapper;
 using Xunit;
 
 namespace PolicyStatusWrapper.Tests;
