@@ -36,9 +36,10 @@ namespace PolicyStatusWrapper
             dataLibrary = dataLib;
             Bralerio.Shared.VMGold.VMPLife.Client client = new Bralerio.Shared.VMGold.VMPLife.Client();
             String KeyPath = Registry.LocalMachine + "\\SOFTWARE\\Bralerio\\Visual LIC";
-            vmpSysFilePathVMPro = Registry.GetValue(KeyPath, "path", "").ToString();
+            vmpSysFilePathVMPro = Convert.ToString(Registry.GetValue(KeyPath, "path", ""));
 
-            vmpSysFilePathVMPro += "\\Data\\";
+            if (vmpSysFilePathVMPro != "")
+                vmpSysFilePathVMPro += "\\Data\\";
 
             dbTypeEnum = DWTDBTypeEnum.DB_Access;
         }

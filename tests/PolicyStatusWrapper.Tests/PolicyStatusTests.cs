@@ -67,7 +67,7 @@ public class PolicyStatusTests
 	}
 
 	[Fact]
-	public void StatusFromServerFolderSetting()
+	public void StatusFromServerFolderSetting_AlsoWithNoRegistryKey()
 	{
 		string previous = Environment.CurrentDirectory;
 		Environment.CurrentDirectory = NewInstallFolder();
@@ -77,6 +77,11 @@ public class PolicyStatusTests
 
 			Assert.Equal(1, Calculate(policy, new DateTime(2020, 1, 1), new DateTime(2020, 6, 1), out object description));
 			Assert.Equal("In Force", description);
+			Assert.Contains(@"Data Source= .\Data\VMPSys.accdb;", policy.DBConnection.ConnectionString);
+
+			Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\Bralerio\Visual LIC", false);
+			policy = new PolicyStatus(new DataLib());
+			Assert.Equal(1, Calculate(policy, new DateTime(2020, 1, 1), new DateTime(2020, 6, 1), out _));
 			Assert.Contains(@"Data Source= .\Data\VMPSys.accdb;", policy.DBConnection.ConnectionString);
 		}
 		finally
