@@ -198,12 +198,23 @@ namespace PolicyStatusWrapper
                 ADODB.Recordset premAccuDeta=null;
 
                    CreateCalculatorWrapObject();
-                return  calculator.GetPolicyStatus(planNumb, term, premTerm, sumAssured,
+                double status = calculator.GetPolicyStatus(planNumb, term, premTerm, sumAssured,
                                           mode, DOB, commDate, calcDate,
                                           fUPDate, installmentPrem, ExisPolicyStatusCode,
                                           annualRiderPrem, extraPremRate, ref statusDescription,
                                           matuAge, others, ref o_Others,
                                           ref altdrUlipPara, ref unitFundValue, ULIPScrenario, ref premAccuDeta);
+                if (altdrUlipPara != null)
+                {
+                    ULIPPara = new DataTable();
+                    new OleDbDataAdapter().Fill(ULIPPara, altdrUlipPara);
+                }
+                if (premAccuDeta != null)
+                {
+                    premAccuDeta186 = new DataTable();
+                    new OleDbDataAdapter().Fill(premAccuDeta186, premAccuDeta);
+                }
+                return status;
             }
             catch
             {
