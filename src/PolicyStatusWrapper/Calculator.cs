@@ -60,7 +60,7 @@ namespace PolicyStatusWrapper
 
     #endregion
 
-    #region Public incomplete Classes
+    #region Public Classes
 
     public class DBPassword
     {

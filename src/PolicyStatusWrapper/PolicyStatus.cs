@@ -119,7 +119,7 @@ namespace PolicyStatusWrapper
         }
         #endregion
 
-        #region Public Properities
+        #region Public Properties
 
         public ADODB.Connection DBConnection
         {
