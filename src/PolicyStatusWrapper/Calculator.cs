@@ -82,7 +82,7 @@ namespace PolicyStatusWrapper
 
         public string[] getDBPassword()
         {
-            string[] PaswordKeyArr;
+            string[] passwordKeyArr;
 
             try
             {
@@ -92,7 +92,7 @@ namespace PolicyStatusWrapper
 
                 string keyDll = CN_KeyDll;
                 string planName = cyravanMagicPlan.getPlanName(ref keyDll);
-                PaswordKeyArr = cyraVanEncryption.DecryptURL(ref planName).Split('~');
+                passwordKeyArr = cyraVanEncryption.DecryptURL(ref planName).Split('~');
             }
             catch
             {
@@ -103,7 +103,7 @@ namespace PolicyStatusWrapper
                 cyravanMagicPlan = null;
             }
 
-            return PaswordKeyArr;
+            return passwordKeyArr;
         }
 
         #endregion

@@ -58,8 +58,8 @@ namespace PolicyStatusWrapper
             if (dbConnection == null)
             {
                 DBPassword password = new DBPassword();
-                string[] PaswordKeyArr = password.getDBPassword();
-                string strPassword = PaswordKeyArr[1];
+                string[] passwordKeyArr = password.getDBPassword();
+                string strPassword = passwordKeyArr[1];
 
                 if (vmpSysFilePathVMPro == "")
                 {
@@ -194,7 +194,7 @@ namespace PolicyStatusWrapper
          {
             try
              {
-                ADODB.Recordset altdrUlipPara=null;
+                ADODB.Recordset ulipParaRecordset=null;
                 ADODB.Recordset premAccuDeta=null;
 
                    CreateCalculatorWrapObject();
@@ -203,11 +203,11 @@ namespace PolicyStatusWrapper
                                           fUPDate, installmentPrem, ExisPolicyStatusCode,
                                           annualRiderPrem, extraPremRate, ref statusDescription,
                                           matuAge, others, ref o_Others,
-                                          ref altdrUlipPara, ref unitFundValue, ULIPScrenario, ref premAccuDeta);
-                if (altdrUlipPara != null)
+                                          ref ulipParaRecordset, ref unitFundValue, ULIPScrenario, ref premAccuDeta);
+                if (ulipParaRecordset != null)
                 {
                     ULIPPara = new DataTable();
-                    new OleDbDataAdapter().Fill(ULIPPara, altdrUlipPara);
+                    new OleDbDataAdapter().Fill(ULIPPara, ulipParaRecordset);
                 }
                 if (premAccuDeta != null)
                 {
