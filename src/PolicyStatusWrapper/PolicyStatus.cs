@@ -14,7 +14,6 @@ namespace PolicyStatusWrapper
         #region Private Members
 
         private DWTDBTypeEnum dbTypeEnum;
-        private DWTDBTypeEnum dbType;
         private CYRAVANLogModesEnum whereToLog;
         private DataLib dataLibrary = null;
         private clsCalculator calculator = null;
